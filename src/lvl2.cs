@@ -1,0 +1,8 @@
+using UnityEngine;
+[System.Serializable]
+public class lvl2 : MonoBehaviour {
+	
+	
+	public virtual void  Main (){
+	}
+}

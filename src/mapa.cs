@@ -1,0 +1,28 @@
+using UnityEngine;
+[System.Serializable]
+public class mapa : MonoBehaviour {
+	
+	public Transform brick;
+	
+	
+	public virtual void  Start (){
+	
+	}
+	public virtual void OnTriggerEnter (Collider other){
+	
+		if (other.GetComponent<Collider>().gameObject.tag == "mapa2") {
+			Instantiate(brick, new Vector3(22,0.99f,295), Quaternion.identity);
+			
+		}
+	}
+	
+	
+	
+	
+	public virtual void  Update (){
+	
+	}
+	
+	public virtual void  Main (){
+	}
+}
